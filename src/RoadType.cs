@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// 道路类型
+/// </summary>
+public enum RoadType
+{
+    /// <summary>
+    /// 竖路
+    /// </summary>
+    V,
+
+    /// <summary>
+    /// 横路
+    /// </summary>
+    H
+}
