@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class GameResR : MonoBehaviour {
+    public GameObject[] weapons;
+    public GameObject[] maps;
+    public GameObject decoy;
+}

@@ -1,0 +1,10 @@
+public enum GameState {
+    MENU,
+    MAP,
+    WEAPON,
+    SHOP,
+    DEFENSE,
+    SET,
+    LEVEL,
+    GAME
+}

@@ -1,0 +1,3 @@
+public class GangsterManagerS {
+    public static int curSelectLevel = -1;
+}
