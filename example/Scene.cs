@@ -22,13 +22,9 @@ public static class Scene {
         return go.transform;
     }
 
-    static void Load(string name) {
-        GameObject.scene.Clear();
-        Application.loadedLevelName = name;
-    }
-
     public static void LoadMenu(params int[] save) {
-        Load("menu");
+        GameObject.scene.Clear();
+        Application.loadedLevelName = "menu";
         int[] s = new int[6];
         save.CopyTo(s, 0);
         PlayerRManager.player.coins = s[0];
@@ -75,7 +71,7 @@ public static class Scene {
     }
 
     public static void LoadMap() {
-        Load(Application.loadedLevelName);
+        GameObject.scene.Clear();
         GameObject games = new GameObject("Games");
         games.tag = "Games";
         GameResR res = games.AddComponent<GameResR>();
