@@ -43,7 +43,7 @@ public class GamePlayR : MonoBehaviour {
 		// weaponManager exists, and bGame limits this to once.
 		if(GameR.weaponManager != null && !bGame){
 			GameR.weaponManager.SetWeaponsPref(gameRes.weapons);
-			GameR.mapManager.setMapsRref(gameRes.maps);
+			GameR.mapManager.SetMapsPref(gameRes.maps);
 			GameR.propManager.SetDecoyPref(gameRes.decoy);
 			bGame = true;
 			bStartGame = true;

@@ -8,7 +8,7 @@ public class MapManagerR {
         curMapIndex = index;
     }
 
-    public void setMapsRref(GameObject[] prefs) {
+    public void SetMapsPref(GameObject[] prefs) {
         mapsPref = prefs;
     }
 }
