@@ -250,14 +250,14 @@ public class Store : MonoBehaviour {
             case "ACHV":
                 // Starts at 0, so the reported score is never below 0 even if all four slots are
                 // lower.
-                int hightScore = 0;
+                int highScore = 0;
                 for (int i = 0; i < 4; i++) {
-                    int tScore = GameR.modeManager.getSniperModeLevel(i);
-                    if (hightScore < tScore) {
-                        hightScore = tScore;
+                    int score = GameR.modeManager.getSniperModeLevel(i);
+                    if (highScore < score) {
+                        highScore = score;
                     }
                 }
-                U3dCallAndroid.ShowAchievementsRequested(hightScore);
+                U3dCallAndroid.ShowAchievementsRequested(highScore);
                 break;
 
             case "Game1":
@@ -361,10 +361,8 @@ public class Store : MonoBehaviour {
 
     public void WeaponBtnResponse() {
         if (BtnClick.btnname.StartsWith("LW")) {
-            int wp = int.Parse(BtnClick.btnname.Replace("LW", ""));
-
             // Button names count from 1, indices from 0: "LW3" selects weapon 2.
-            curSWp = wp - 1;
+            curSWp = int.Parse(BtnClick.btnname.Replace("LW", "")) - 1;
             Debug.Log("0");
             ShowWeapon(true);
         } else if ("UnlockButton".Equals(BtnClick.btnname)) {
@@ -397,8 +395,7 @@ public class Store : MonoBehaviour {
                 return;
             }
 
-            int clipCount = wp.getClipPrice();
-            int res = Shop.Buy(5, clipCount);
+            int res = Shop.Buy(5, wp.getClipPrice());
 
             if (res > 0) {
                 wp.setClips(wp.clips + res, false);
@@ -450,12 +447,12 @@ public class Store : MonoBehaviour {
                 break;
 
             case "Reduce":
-                int tc = int.Parse(medicalCount.text);
+                int count = int.Parse(medicalCount.text);
                 // Keeps the quantity at 1 or more; Add sets no upper limit.
-                if (tc - 1 < 1) {
+                if (count - 1 < 1) {
                     return;
                 }
-                medicalCount.text = "" + (tc - 1);
+                medicalCount.text = "" + (count - 1);
                 ShowDefense(true);
                 break;
 
