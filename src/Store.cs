@@ -310,11 +310,11 @@ public class Store : MonoBehaviour {
             for (int i = 0; i < wps.Length; i++) {
                 // Slot i is labelled with weapon i, so wps must not have more entries than the
                 // weapon manager holds.
-                wps[i].transform.FindChild("Label").GetComponent<UILabel>().text = GameR.weaponManager.GetWeapon(i).name;
+                wps[i].FindChild("Label").GetComponent<UILabel>().text = GameR.weaponManager.GetWeapon(i).name;
                 
                 if (i == curSWp)
                 {
-                      selectWpBg.SetParent(wps[i].transform);
+                      selectWpBg.SetParent(wps[i]);
                       selectWpBg.localPosition = Vector3.zero;
                 }
             }
