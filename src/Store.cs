@@ -53,8 +53,6 @@ public class Store : MonoBehaviour {
 
     public static string LScene = "map";
     void Awake() {
-        // The latest Store to wake replaces any earlier one in the static that the other scripts
-        // call through.
         storeScript = this;
     }
 
@@ -98,11 +96,7 @@ public class Store : MonoBehaviour {
 
     public void ShowStore(bool bShow, GameState gameState) {
         if (bShow) {
-            // The state is set first so the back key and the Play button see the new tab even
-            // while the panels are still switching.
             GameR.SetGameState(gameState);
-            // All panels are hidden before one is shown, so switching tabs never leaves two
-            // visible.
             map.SetActive(false);
             weapon.SetActive(false);
             shop.SetActive(false);
@@ -229,8 +223,6 @@ public class Store : MonoBehaviour {
                 if (GangsterManagerS.curSelectLevel == -1) {
                     GangsterManagerS.curSelectLevel = GameR.modeManager.getSniperModeLevel(GameR.mapManager.curMapIndex - 1);
                 }
-                // The loading overlay is shown before the async load starts, so it covers the
-                // whole load.
                 loading.SetActive(true);
                 StartCoroutine(loadScene());
 
@@ -270,8 +262,6 @@ public class Store : MonoBehaviour {
 
     IEnumerator loadScene()
     {
-        // Scene names follow the map index, e.g. map 3 loads "map3". The operation is kept in
-        // GameR.async.
         LScene = "map" + GameR.mapManager.curMapIndex;
         GameR.async = Application.LoadLevelAsync(LScene);
         yield return GameR.async;
