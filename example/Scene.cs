@@ -75,8 +75,8 @@ public static class Scene {
         GameObject games = new GameObject("Games");
         games.tag = "Games";
         GameResR res = games.AddComponent<GameResR>();
-        res.weapons = new GameObject[4];
-        for (int i = 0; i < 4; i++) {
+        res.weapons = new GameObject[GameR.weaponManager.weapons.Length];
+        for (int i = 0; i < res.weapons.Length; i++) {
             res.weapons[i] = Child(games.transform, GameR.weaponManager.GetWeapon(i).name);
         }
         res.maps = new GameObject[] { Child(games.transform, "Map") };
